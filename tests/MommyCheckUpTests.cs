@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -19,7 +21,7 @@ public class MommyCheckUpTests {
 			Scene.Set(checkUp, button, Scene.Object(button, level, typeof(UIButton), typeof(Animator)).GetComponent<UIButton>());
 		}
 		particles = Scene.Add<ParticleEmitter>("FireworksParticles", level);
-		tablets = Tool("RealTablets", "TabletSprite", typeof(TweenScale));
+		tablets = Tool("RealTablets", "TabletSprite");
 		injection = Tool("RealInjection", "InjectionSprite", typeof(TweenScale));
 		stethoscope = Tool("RealStethScope", "StescopeSprite", typeof(TweenAlpha));
 		thermometer = Tool("RealMercuryThermometer", "ThermometerSprite", typeof(TweenScale));
@@ -36,8 +38,8 @@ public class MommyCheckUpTests {
 		Engine.Step(1 / 30f);
 	}
 
-	MommyCheckUpTriggers Tool (string name, string field, System.Type more) {
-		GameObject tool = Scene.Object(name, level, typeof(TweenPosition), typeof(UISprite), typeof(UICursor), typeof(BoxCollider), more);
+	MommyCheckUpTriggers Tool (string name, string field, params Type[] more) {
+		GameObject tool = Scene.Object(name, level, more.Concat(new[] { typeof(TweenPosition), typeof(UISprite), typeof(UICursor), typeof(BoxCollider) }).ToArray());
 		Scene.Set(checkUp, field, tool.GetComponent<TweenPosition>());
 		MommyCheckUpTriggers triggers = tool.AddComponent<MommyCheckUpTriggers>();
 		foreach (string position in new[] { "PositionPoint", "InjectionPosition", "ScopePosition", "ThermometerPosition" }) {
