@@ -1,7 +1,6 @@
 // Stand-in for Unity's scene objects (UnityEngine.Object, GameObject, Component, Behaviour,
 // MonoBehaviour, Transform, WaitForSeconds): the members the game's scripts call, with Unity's
 // rules for active objects, messages and coroutines. Engine runs the frames.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
