@@ -13,12 +13,12 @@ public class HappFamilyScene : MonoBehaviour {
 		ChartboostSDK.Chartboost.showInterstitial (ChartboostSDK.CBLocation.Default);
 		FireWorks.emit = true;
 
-		// Both mothers get the same background sprite here.
+		// Each mother gets her own background sprite here.
 		if (HelperClass.Mommy == 1) {
 			Background.spriteName="Brown Hair End Screen";
 		}
 		else if (HelperClass.Mommy == 2) {
-			Background.spriteName="Brown Hair End Screen";
+			Background.spriteName="Yellow Hair End Screen";
 		}
 	}
 	// Update is called once per frame

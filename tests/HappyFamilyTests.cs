@@ -3,9 +3,9 @@ using Xunit;
 
 public class HappyFamilyTests {
 	[Theory]
-	[InlineData(1)]
-	[InlineData(2)]
-	public void TheEndScreenCelebratesAndShowsAds (int mommy) {
+	[InlineData(1, "Brown Hair End Screen")]
+	[InlineData(2, "Yellow Hair End Screen")]
+	public void TheEndScreenCelebratesAndShowsAds (int mommy, string background) {
 		Scene.New();
 		HelperClass.Mommy = mommy;
 		GameObject level = Scene.Panel("HappyFamilyUI");
@@ -14,7 +14,7 @@ public class HappyFamilyTests {
 		end.FireWorks = Scene.Add<ParticleEmitter>("FireworksParticles", level);
 		Assert.Contains("Chartboost: interstitial shown", Scene.Printed(() => level.SetActive(true)));
 		Assert.True(end.FireWorks.emit);
-		Assert.Equal("Brown Hair End Screen", end.Background.spriteName);
+		Assert.Equal(background, end.Background.spriteName);
 		Assert.Contains("Unity Ads", Scene.Printed(() => Engine.Step(1 / 30f)));
 	}
 }
