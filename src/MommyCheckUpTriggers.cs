@@ -7,10 +7,10 @@ using System.Collections;
 /// next tool.
 /// </summary>
 public class MommyCheckUpTriggers : MonoBehaviour {
-	bool check;
-	bool check1;
-	bool check2;
-	bool check3;
+	bool tabletsPlaced;
+	bool injectionPlaced;
+	bool scopePlaced;
+	bool thermometerPlaced;
 	public Transform PositionPoint;
 	public Transform InjectionPosition;
 	public Transform ScopePosition;
@@ -28,25 +28,25 @@ public class MommyCheckUpTriggers : MonoBehaviour {
 	}
 	// Update is called once per frame
 	void Update () {
-		if(check)
+		if(tabletsPlaced)
 		{
 			// Each frame closes a deltaTime-scaled share of the gap. At 60 fps that is 20/60 ≈
 			// 0.33. Lerp clamps t to 1, so below 20 fps the tool snaps straight to the target.
 			transform.position = Vector3.Lerp(transform.position,PositionPoint.position,Time.deltaTime*20);
-			// Drains 0.01 per frame for as long as check stays set, so the tablets vanish in about
-			// 100 frames.
+			// Drains 0.01 per frame for as long as tabletsPlaced stays set, so the tablets vanish in
+			// about 100 frames.
 			GetComponent<UISprite>().fillAmount-=.01f;
 		}
-		if(check1)
+		if(injectionPlaced)
 		{
 			transform.position = Vector3.Lerp(transform.position,InjectionPosition.position,Time.deltaTime*2f);
 			transform.rotation = Quaternion.Lerp(transform.rotation,Quaternion.Euler(0,0,190),Time.deltaTime*2);
 		}
-		if(check2)
+		if(scopePlaced)
 		{
 			transform.position = Vector3.Lerp(transform.position,ScopePosition.position,Time.deltaTime*2);
 		}
-		if(check3)
+		if(thermometerPlaced)
 		{
 			transform.position = Vector3.Lerp(transform.position,ThermometerPosition.position,Time.deltaTime*10f);
 			// Fills the bar 0.01 per frame, so the speed depends on frame rate.
@@ -59,7 +59,7 @@ public class MommyCheckUpTriggers : MonoBehaviour {
 		// Tablets and thermometer share LipsTrigger; only the object name tells them apart.
 		if(collide.name == "LipsTrigger" && this.gameObject.name == "RealTablets")
 		{
-			check=true;
+			tabletsPlaced=true;
 			GetComponent<UICursor>().enabled = false;
 			// Disabling the collider stops later contacts from firing this again and restarting
 			// the coroutine.
@@ -69,7 +69,7 @@ public class MommyCheckUpTriggers : MonoBehaviour {
 		}
 		if(collide.name == "InjectionPointTrigger" && this.gameObject.name == "RealInjection")
 		{
-			check1=true;
+			injectionPlaced=true;
 			GetComponent<UICursor>().enabled = false;
 			GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find("InjectionPointTrigger").GetComponent<UISprite>().enabled = false;
@@ -81,7 +81,7 @@ public class MommyCheckUpTriggers : MonoBehaviour {
 		{
 			FireWorks.transform.position = GameObject.Find("MommyCheckUpStesscopePositionFireWorks").transform.position;
 			StartCoroutine(wait());
-			check2=true;
+			scopePlaced=true;
 			GetComponent<UICursor>().enabled = false;
 			GetComponent<BoxCollider>().enabled = false;
 			GameObject.Find("SmallHeartBeatForDetection").GetComponent<BoxCollider>().enabled = false;
@@ -92,7 +92,7 @@ public class MommyCheckUpTriggers : MonoBehaviour {
 		{
 			FireWorks.transform.position = GameObject.Find("MommyCheckUpLipPositionFireWorks").transform.position;
 			StartCoroutine(wait());
-			check3=true;
+			thermometerPlaced=true;
 			GetComponent<UICursor>().enabled = false;
 			GetComponent<BoxCollider>().enabled = false;
 		}
