@@ -5,7 +5,7 @@ public class WelcomeToHospital : MonoBehaviour {
 	/// <summary>
 	/// Each flag fills one greeting sprite while set and drains it while clear.
 	/// </summary>
-	bool A1,A2,A3,A4;
+	bool fillHiThere,fillPinkabooHospital,fillGoodTime,fillClickNextButton;
 	public GameObject  ThisLevelUI;
 	public GameObject  NextLevelUI;
 	public GameObject NextButton1;
@@ -16,37 +16,37 @@ public class WelcomeToHospital : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(A1)
+		if(fillHiThere)
 		{
 			// Fills 0.01 per frame, about 100 frames to full. Draining at 0.1 clears it in about
 			// 10 frames.
 			GameObject.Find("hiThere").GetComponent<UISprite>().fillAmount+=0.01f;
 		}
-		if(!A1)
+		if(!fillHiThere)
 		{
 			GameObject.Find("hiThere").GetComponent<UISprite>().fillAmount-=0.1f;
 		}
-		if(!A2)
+		if(!fillPinkabooHospital)
 		{
 			GameObject.Find("PinkabooHospital").GetComponent<UISprite>().fillAmount-=0.1f;
 		}
 
-		if(A2)
+		if(fillPinkabooHospital)
 		{
 			GameObject.Find("PinkabooHospital").GetComponent<UISprite>().fillAmount+=0.01f;
 		}
-		if(!A3)
+		if(!fillGoodTime)
 		{
 			GameObject.Find("GoodTime").GetComponent<UISprite>().fillAmount-=0.1f;
 		}
 
-		if(A3)
+		if(fillGoodTime)
 		{
 			GameObject.Find("GoodTime").GetComponent<UISprite>().fillAmount+=0.01f;
 		}
 
 		// ClickNextButton has no drain branch, so once shown it stays.
-		if(A4)
+		if(fillClickNextButton)
 		{
 			GameObject.Find("ClickNextButton").GetComponent<UISprite>().fillAmount+=0.01f;
 		}
@@ -58,29 +58,29 @@ public class WelcomeToHospital : MonoBehaviour {
 	}
 	/// <summary>
 	/// Each line shows for 3 s, then 0.2 s separates it from the next. The next button appears with
-	/// the second line. A4 is never cleared.
+	/// the second line. fillClickNextButton is never cleared.
 	/// </summary>
 	IEnumerator Wait()
 	{
 
 		yield return new WaitForSeconds(.1f);
-		A1 = true;
+		fillHiThere = true;
 		yield return new WaitForSeconds(3);
-		A1 = false;
+		fillHiThere = false;
 
 		yield return new WaitForSeconds(.2f);
-		A2 =true;
+		fillPinkabooHospital =true;
 		NextButton1.SetActive(true);
 		yield return new WaitForSeconds(3);
-		A2 =false;
+		fillPinkabooHospital =false;
 
 		yield return new WaitForSeconds(.2f);
-		A3=true;
+		fillGoodTime=true;
 		yield return new WaitForSeconds(3);
-		A3=false;
+		fillGoodTime=false;
 
 		yield return new WaitForSeconds(.2f);
-		A4=true;
+		fillClickNextButton=true;
 		yield return new WaitForSeconds(3);
 
 	}
