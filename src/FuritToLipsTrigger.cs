@@ -8,7 +8,7 @@ public class FuritToLipsTrigger : MonoBehaviour {
 
 	public Transform ApplePositionNearLips;
 	public bool check;
-	MommyCareScene obj;
+	MommyCareScene scene;
 	public ParticleEmitter fireworks;
 
 	// Use this for initialization
@@ -19,7 +19,7 @@ public class FuritToLipsTrigger : MonoBehaviour {
 	/// Looked up on each enable so the reference exists before any trigger fires.
 	/// </summary>
 	void OnEnable(){
-		obj =FindObjectOfType<MommyCareScene>();
+		scene =FindObjectOfType<MommyCareScene>();
 			
 	}
 	
@@ -49,29 +49,29 @@ public class FuritToLipsTrigger : MonoBehaviour {
 	/// adds 0.2 health; 5 fills it and shows Next. Other values change nothing.
 	/// </summary>
 	void EnableButton(){
-		if(obj.ButtonCount==1){
-			obj.Strawberry.enabled = true;
-			obj.StrawberryButton.isEnabled =true;
-			obj.HealthForegroundFilling.fillAmount= 0.2f;
+		if(scene.ButtonCount==1){
+			scene.Strawberry.enabled = true;
+			scene.StrawberryButton.isEnabled =true;
+			scene.HealthForegroundFilling.fillAmount= 0.2f;
 		}
-		else if( obj.ButtonCount == 2 ){
-			obj.OrangeButton.isEnabled =true;
-			obj.Orange.enabled = true;
-			obj.HealthForegroundFilling.fillAmount= 0.4f;
+		else if( scene.ButtonCount == 2 ){
+			scene.OrangeButton.isEnabled =true;
+			scene.Orange.enabled = true;
+			scene.HealthForegroundFilling.fillAmount= 0.4f;
 		}
-		else if( obj.ButtonCount == 3 ){
-			obj.BananaButton.isEnabled =true;
-			obj.Banana.enabled = true;
-			obj.HealthForegroundFilling.fillAmount= 0.6f;
+		else if( scene.ButtonCount == 3 ){
+			scene.BananaButton.isEnabled =true;
+			scene.Banana.enabled = true;
+			scene.HealthForegroundFilling.fillAmount= 0.6f;
 		}
-		else if( obj.ButtonCount == 4 ){
-			obj.CherryButton.isEnabled = true;
-			obj.Cherry.enabled = true;
-			obj.HealthForegroundFilling.fillAmount= 0.8f;
+		else if( scene.ButtonCount == 4 ){
+			scene.CherryButton.isEnabled = true;
+			scene.Cherry.enabled = true;
+			scene.HealthForegroundFilling.fillAmount= 0.8f;
 		}
-		else if( obj.ButtonCount == 5 ){
-			obj.HealthForegroundFilling.fillAmount= 1f;
-			obj.NextButton.SetActive(true);
+		else if( scene.ButtonCount == 5 ){
+			scene.HealthForegroundFilling.fillAmount= 1f;
+			scene.NextButton.SetActive(true);
 		}
 	}
 

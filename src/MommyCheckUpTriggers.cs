@@ -15,7 +15,7 @@ public class MommyCheckUpTriggers : MonoBehaviour {
 	public Transform InjectionPosition;
 	public Transform ScopePosition;
 	public Transform ThermometerPosition;
-	MommyCheckUpScene obj;
+	MommyCheckUpScene scene;
 	public ParticleEmitter FireWorks;
 	// Use this for initialization
 	void Start () {
@@ -24,7 +24,7 @@ public class MommyCheckUpTriggers : MonoBehaviour {
 	void  OnEnable  ()
 	{
 		// Assumes exactly one MommyCheckUpScene is loaded.
-		obj = FindObjectOfType <MommyCheckUpScene>();
+		scene = FindObjectOfType <MommyCheckUpScene>();
 	}
 	// Update is called once per frame
 	void Update () {
@@ -111,26 +111,26 @@ public class MommyCheckUpTriggers : MonoBehaviour {
 	public void ButtonEnable()
 	{
 		// A buttonCount of 0 or above 4 unlocks nothing.
-		if(obj.buttonCount==1)
+		if(scene.buttonCount==1)
 		{
-			obj.InjectionButton.isEnabled = true;
-			obj.InjectionButton.GetComponentInChildren<Animator>().enabled = true;
+			scene.InjectionButton.isEnabled = true;
+			scene.InjectionButton.GetComponentInChildren<Animator>().enabled = true;
 			GameObject.Find("InjectionPointTrigger").GetComponent<UISprite>().enabled = true;
 		}
-		else if(obj.buttonCount==2)
+		else if(scene.buttonCount==2)
 		{
-			obj.StescopeButton.isEnabled = true;
-			obj.StescopeButton.GetComponentInChildren<Animator>().enabled = true;
+			scene.StescopeButton.isEnabled = true;
+			scene.StescopeButton.GetComponentInChildren<Animator>().enabled = true;
 		}
-		else if(obj.buttonCount==3)
+		else if(scene.buttonCount==3)
 		{
-			obj.ThermometerButton.isEnabled = true;
-			obj.ThermometerButton.GetComponentInChildren<Animator>().enabled = true;
+			scene.ThermometerButton.isEnabled = true;
+			scene.ThermometerButton.GetComponentInChildren<Animator>().enabled = true;
 		}
-		else if(obj.buttonCount==4)
+		else if(scene.buttonCount==4)
 		{
-			obj.UltraSoundButton.isEnabled=true;
-			obj.UltraSoundButton.GetComponentInChildren<Animator>().enabled=true;
+			scene.UltraSoundButton.isEnabled=true;
+			scene.UltraSoundButton.GetComponentInChildren<Animator>().enabled=true;
 		}
 	}
 }

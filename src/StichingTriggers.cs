@@ -17,12 +17,12 @@ public class StichingTriggers : MonoBehaviour {
 	public UISprite p8;
 	public UISprite Stiches;
 	public UISprite cut;
-	Stiching obj;
+	Stiching stiching;
 	public ParticleEmitter fireWorks;
 	// Use this for initialization
 	void Start () {
 		// Assumes exactly one Stiching object exists.
-		obj = FindObjectOfType<Stiching>();
+		stiching = FindObjectOfType<Stiching>();
 
 	}
 	
@@ -34,9 +34,9 @@ public class StichingTriggers : MonoBehaviour {
 	{
 		if(collide.name == "Point1")
 		{
-			if(obj.StichCount ==0)
+			if(stiching.StichCount ==0)
 			{
-				obj.StichCount = 1;
+				stiching.StichCount = 1;
 				// Shows the next guide point and hides the one just reached.
 				p2.enabled = true;
 				p1.enabled = false;
@@ -50,9 +50,9 @@ public class StichingTriggers : MonoBehaviour {
 		}
 		else if(collide.name == "Point2")
 		{
-			if(obj.StichCount ==1)
+			if(stiching.StichCount ==1)
 			{
-				obj.StichCount = 2;
+				stiching.StichCount = 2;
 				p3.enabled = true;
 				p2.enabled = false;
 				cut.fillAmount=0.67f;
@@ -63,9 +63,9 @@ public class StichingTriggers : MonoBehaviour {
 		}
 		else if(collide.name == "Point3")
 		{
-			if(obj.StichCount ==2)
+			if(stiching.StichCount ==2)
 			{
-				obj.StichCount = 3;
+				stiching.StichCount = 3;
 				p4.enabled = true;
 				p3.enabled = false;
 				cut.fillAmount=0.573f;
@@ -76,9 +76,9 @@ public class StichingTriggers : MonoBehaviour {
 		}
 		else if(collide.name == "Point4")
 		{
-			if(obj.StichCount ==3)
+			if(stiching.StichCount ==3)
 			{
-				obj.StichCount = 4;
+				stiching.StichCount = 4;
 				p5.enabled = true;
 				p4.enabled = false;
 				cut.fillAmount=0.498f;
@@ -89,9 +89,9 @@ public class StichingTriggers : MonoBehaviour {
 		}
 		else if(collide.name == "Point5")
 		{
-			if(obj.StichCount ==4)
+			if(stiching.StichCount ==4)
 			{
-				obj.StichCount = 5;
+				stiching.StichCount = 5;
 				p6.enabled = true;
 				p5.enabled = false;
 				cut.fillAmount=0.414f;
@@ -102,9 +102,9 @@ public class StichingTriggers : MonoBehaviour {
 		}
 		else if(collide.name == "Point6")
 		{
-			if(obj.StichCount ==5)
+			if(stiching.StichCount ==5)
 			{
-				obj.StichCount = 6;
+				stiching.StichCount = 6;
 				p7.enabled = true;
 				p6.enabled = false;
 				cut.fillAmount=0.333f;
@@ -115,9 +115,9 @@ public class StichingTriggers : MonoBehaviour {
 		}
 		else if(collide.name == "Point7")
 		{
-			if(obj.StichCount ==6)
+			if(stiching.StichCount ==6)
 			{
-				obj.StichCount = 7;
+				stiching.StichCount = 7;
 				p8.enabled = true;
 				p7.enabled = false;
 				cut.fillAmount=0.236f;
@@ -128,9 +128,9 @@ public class StichingTriggers : MonoBehaviour {
 		}
 		else if(collide.name == "Point8")
 		{
-			if(obj.StichCount ==7)
+			if(stiching.StichCount ==7)
 			{
-				obj.StichCount = 8;
+				stiching.StichCount = 8;
 				p8.enabled = false;
 				cut.fillAmount=0;
 				Stiches.fillAmount=1;
