@@ -8,16 +8,16 @@ public class UltraSoundTrigger : MonoBehaviour {
 
 	public GameObject PrinterButton;
 	float timer;
-	bool toggle;
+	bool scanning;
 	// Use this for initialization
 	void Start () {
 		timer = 5;
-		toggle = false;
+		scanning = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		if(toggle)
+		if(scanning)
 		{
 			// The timer is not reset on exit, so time spent on the tummy adds up across separate
 			// contacts.
@@ -29,7 +29,7 @@ public class UltraSoundTrigger : MonoBehaviour {
 				GameObject.Find("Scanner").GetComponent<BoxCollider>().enabled = false;
 				GameObject.Find("BabyInScanner").GetComponent<UISprite>().enabled = false;
 				PrinterButton.SetActive(true);
-				toggle=false;
+				scanning=false;
 			}
 		}
 	}
@@ -37,7 +37,7 @@ public class UltraSoundTrigger : MonoBehaviour {
 	{
 		if(collide.name == "WomenTummy")
 		{
-			toggle =true;
+			scanning =true;
 			GameObject.Find("BabyInScanner").GetComponent<UISprite>().enabled = true;
 		}
 	}
@@ -53,7 +53,7 @@ public class UltraSoundTrigger : MonoBehaviour {
 	{
 		if(collide.name == "WomenTummy")
 		{
-			toggle =false;
+			scanning =false;
 			GameObject.Find("BabyInScanner").GetComponent<UISprite>().enabled = false;
 		}
 	}
